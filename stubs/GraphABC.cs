@@ -38,7 +38,7 @@ namespace GraphABC
       }
     }
 
-    // Opens the window on a thread of its own and returns once it is made.
+    // Opens the window on a thread of its own and returns once it is shown.
     internal static void Open() {
       var opened = new ManualResetEvent(false);
       var thread = new Thread(() => {
