@@ -1643,11 +1643,11 @@ namespace caps
         PABCSystem.PABCSystem.IsConsoleApplication = false;
         PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
         PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
-        PABCSystem_implementation______.PABCSystem_implementation______.cr();
-        PABCExtensions_implementation______.PABCExtensions_implementation______.ct();
-        __RedirectIOMode_implementation______.__RedirectIOMode_implementation______.cu();
-        GraphABCHelper_implementation______.GraphABCHelper_implementation______.cv();
-        GraphABC_implementation______.GraphABC_implementation______.cw();
+        PABCSystem_implementation______.PABCSystem_implementation______.Init();
+        PABCExtensions_implementation______.PABCExtensions_implementation______.Init();
+        __RedirectIOMode_implementation______.__RedirectIOMode_implementation______.Init();
+        GraphABCHelper_implementation______.GraphABCHelper_implementation______.Init();
+        GraphABC_implementation______.GraphABC_implementation______.Init();
       }
     }
     

@@ -100,7 +100,7 @@ namespace GraphABCHelper_implementation______
 {
   public static class GraphABCHelper_implementation______
   {
-    public static void cv() {
+    public static void Init() {
     }
   }
 }
@@ -109,7 +109,7 @@ namespace GraphABC_implementation______
 {
   public static class GraphABC_implementation______
   {
-    public static void cw() {
+    public static void Init() {
       GraphABC.GraphABC.Open();
     }
   }

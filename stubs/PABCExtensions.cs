@@ -7,7 +7,7 @@ namespace PABCExtensions_implementation______
 {
   public static class PABCExtensions_implementation______
   {
-    public static void ct() {
+    public static void Init() {
     }
   }
 }

@@ -46,7 +46,7 @@ namespace PABCSystem_implementation______
 {
   public static class PABCSystem_implementation______
   {
-    public static void cr() {
+    public static void Init() {
     }
   }
 }
@@ -55,7 +55,7 @@ namespace __RedirectIOMode_implementation______
 {
   public static class __RedirectIOMode_implementation______
   {
-    public static void cu() {
+    public static void Init() {
     }
   }
 }
