@@ -7,9 +7,9 @@ namespace caps
     [STAThread]
     public static void Main()
     {
-      caps.da();
-      caps.cz();
-      caps.db();
+      caps.InitUnits();
+      caps.Play();
+      caps.FinalizeUnits();
     }
   }
 }

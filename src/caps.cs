@@ -12,7 +12,7 @@ namespace caps
   {
     public static int m1,m2,m3,m4,m5,m6,m7,m,c1,c2,c3,c4,c5,c6,c7,c,b,s,s1,r;
     
-    public static void cz() {
+    public static void Play() {
       GraphABC.GraphABC.SetBrushColor(System.Drawing.Color.FromArgb(255, /*White*/255, 255, 255));
       s1 = 0;
       r = 0;
@@ -1633,13 +1633,13 @@ namespace caps
       
     }
     
-    public static bool cy;
+    public static bool unitsInitialized;
     
-    public static void da()
+    public static void InitUnits()
     {
-      if (!cy)
+      if (!unitsInitialized)
       {
-        cy = true;
+        unitsInitialized = true;
         PABCSystem.PABCSystem.IsConsoleApplication = false;
         PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
         PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
@@ -1651,7 +1651,7 @@ namespace caps
       }
     }
     
-    public static void db()
+    public static void FinalizeUnits()
     {
     }
     

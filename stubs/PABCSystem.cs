@@ -1,4 +1,4 @@
-// Stand-in for PascalABC.NET's PABCSystem unit: the members that caps.cs calls (Random, Sleep, Read, the settings that da() sets)
+// Stand-in for PascalABC.NET's PABCSystem unit: the members that caps.cs calls (Random, Sleep, Read, the settings that InitUnits() sets)
 // and the inits of PABCSystem and __RedirectIOMode, which have nothing to set up here.
 using System;
 using System.Collections.Generic;

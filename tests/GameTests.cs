@@ -6,10 +6,10 @@ using Xunit;
 
 namespace caps.Tests
 {
-  // Plays the game as the start does, caps.da() then caps.cz(), typing numbers worked out from the hand that cz() dealt.
+  // Plays the game as the start does, caps.InitUnits() then caps.Play(), typing numbers worked out from the hand that Play() dealt.
   public class GameTests
   {
-    // Types each move when cz() asks for it, so that it is worked out from the hand on the table; then ends the input.
+    // Types each move when Play() asks for it, so that it is worked out from the hand on the table; then ends the input.
     class Player : TextReader
     {
       readonly IEnumerator<int> moves;
@@ -52,8 +52,8 @@ namespace caps.Tests
 
     static void Play(TextReader input) {
       Console.SetIn(input);
-      caps.da();
-      Assert.Throws<EndOfStreamException>(() => caps.cz());
+      caps.InitUnits();
+      Assert.Throws<EndOfStreamException>(() => caps.Play());
     }
 
     static int[] Counters() {
