@@ -919,11 +919,7 @@ namespace caps
             GraphABC.GraphABC.SetPenColor(System.Drawing.Color.FromArgb(255, /*Black*/0, 0, 0));
             
             break;
-          } else {
-            
           }
-          
-        } else {
           
         }
         
@@ -1034,11 +1030,7 @@ namespace caps
             GraphABC.GraphABC.SetPenColor(System.Drawing.Color.FromArgb(255, /*Black*/0, 0, 0));
             
             break;
-          } else {
-            
           }
-          
-        } else {
           
         }
         
@@ -1149,11 +1141,7 @@ namespace caps
             GraphABC.GraphABC.SetPenColor(System.Drawing.Color.FromArgb(255, /*Black*/0, 0, 0));
             
             break;
-          } else {
-            
           }
-          
-        } else {
           
         }
         
@@ -1264,11 +1252,7 @@ namespace caps
             GraphABC.GraphABC.SetPenColor(System.Drawing.Color.FromArgb(255, /*Black*/0, 0, 0));
             
             break;
-          } else {
-            
           }
-          
-        } else {
           
         }
         
@@ -1379,11 +1363,7 @@ namespace caps
             GraphABC.GraphABC.SetPenColor(System.Drawing.Color.FromArgb(255, /*Black*/0, 0, 0));
             
             break;
-          } else {
-            
           }
-          
-        } else {
           
         }
         
@@ -1494,11 +1474,7 @@ namespace caps
             GraphABC.GraphABC.SetPenColor(System.Drawing.Color.FromArgb(255, /*Black*/0, 0, 0));
             
             break;
-          } else {
-            
           }
-          
-        } else {
           
         }
         
@@ -1609,11 +1585,7 @@ namespace caps
             GraphABC.GraphABC.SetPenColor(System.Drawing.Color.FromArgb(255, /*Black*/0, 0, 0));
             
             break;
-          } else {
-            
           }
-          
-        } else {
           
         }
         
@@ -1621,8 +1593,6 @@ namespace caps
       if (b > 7) {
         restart = true;
         break;
-      } else {
-        
       }
       
       }
